@@ -607,6 +607,7 @@ namespace VxCAN_V3._0_Demo
             // 
             // dataGridView2
             // 
+            this.dataGridView2.AllowUserToAddRows = false;
             this.dataGridView2.Location = new System.Drawing.Point(12, 369);
             this.dataGridView2.Name = "dataGridView2";
             this.dataGridView2.RowTemplate.Height = 24;

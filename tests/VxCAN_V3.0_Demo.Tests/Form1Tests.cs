@@ -188,5 +188,29 @@ namespace VxCAN_V3._0_Demo.Tests
                 Assert.Empty(Port1Frames());
             }
         }
+
+        [Fact]
+        public void ReceiveCANMsg_ShowsTheFramesWaitingOnPortOne()
+        {
+            using (Form1 form = OpenForm())
+            {
+                Click(form, "Btn_OpenCAN");
+                SendPreOperation(form);
+                DataGridView grid = Find<DataGridView>(form, "dataGridView2");
+                Click(form, "Btn_ReceiveCANMsg");
+                Assert.Equal(2, grid.Rows.Count);
+                string[] data = { "2F, 00, 62, 01, 37, 00, 00, 00", "2F, 00, 62, 02, 00, 00, 00, 00" };
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.Equal(new object[] { "00000603", "0", "0", "8", data[i] },
+                        grid.Rows[i].Cells.Cast<DataGridViewCell>().Take(5).Select(c => c.Value).ToArray());
+                    Assert.True(double.Parse((string)grid["MsgTimeStamps", i].Value) >= 0);
+                }
+
+                Click(form, "Btn_ReceiveCANMsg");
+                Assert.Equal(6, grid.Columns.Count);
+                Assert.Equal(0, grid.Rows.Count);
+            }
+        }
     }
 }
