@@ -71,14 +71,15 @@ namespace VxCAN_V3._0_Demo
             sta = VxCAN_DotNET.VxCAN_DotNET.VxCAN_SearchCANModule();
             if (sta == 0)
             {
-                // Ends only when the reported value reaches Maximum, 100 by default. A value above
-                // Maximum makes the Value setter throw.
+                // Ends when the reported value reaches Maximum, 100 by default, or when a poll
+                // fails. A value above Maximum makes the Value setter throw.
                 while (pBar_SearchModule.Value < pBar_SearchModule.Maximum)
                 {
                     sta = VxCAN_DotNET.VxCAN_DotNET.VxCAN_IsSearchCANModuleOK(ref intProcessVal);
+                    if (sta != 0) break;
                     pBar_SearchModule.Value = Convert.ToInt32(intProcessVal);
                 }
-                System.Windows.Forms.MessageBox.Show("Search Done!");
+                if (sta == 0) System.Windows.Forms.MessageBox.Show("Search Done!");
             }
         }
 
