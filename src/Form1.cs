@@ -126,7 +126,6 @@ namespace VxCAN_V3._0_Demo
                     // This column shows the loop index, not a value returned by the call.
                     dataGridView1["VxCANPort", dataGridView1.Rows.Count - 1].Value = i;
                     dataGridView1["VxCAN_NameIDList", dataGridView1.Rows.Count - 1].Value = VxCAN_NameIDList[i];
-                    dataGridView1["VxCAN_NameIDList", dataGridView1.Rows.Count - 1].Value = VxCAN_NameIDList[i];
                     dataGridView1["VxCAN_IDList", dataGridView1.Rows.Count - 1].Value = VxCAN_IDList[i];
                     dataGridView1["VxCAN_COMPortBaudRate", dataGridView1.Rows.Count - 1].Value = VxCAN_COMPortBaudRate[i];
                     dataGridView1["VxCAN_NameStr", dataGridView1.Rows.Count - 1].Value = VxCAN_NameStr[i];
