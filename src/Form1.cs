@@ -56,9 +56,7 @@ namespace VxCAN_V3._0_Demo
             sta = VxCAN_DotNET.VxCAN_DotNET.VxCAN_DLL_Ver(CName);
             if (sta == 0) //PASS
             {
-                string NewStr;
-                NewStr = new string(CName);
-                System.Windows.Forms.MessageBox.Show(NewStr);
+                System.Windows.Forms.MessageBox.Show(new string(CName));
             }
         }
 
@@ -77,7 +75,7 @@ namespace VxCAN_V3._0_Demo
                 {
                     sta = VxCAN_DotNET.VxCAN_DotNET.VxCAN_IsSearchCANModuleOK(ref intProcessVal);
                     if (sta != 0) break;
-                    pBar_SearchModule.Value = Convert.ToInt32(intProcessVal);
+                    pBar_SearchModule.Value = intProcessVal;
                 }
                 if (sta == 0) System.Windows.Forms.MessageBox.Show("Search Done!");
             }
