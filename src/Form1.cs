@@ -27,15 +27,15 @@ namespace VxCAN_V3._0_Demo
         private Button Btn_ResetCAN;
         private Button Btn_CANStatus;
         /// <summary>
-        /// rd1 and rd2 share GroupBox1, and rd2_1 and rd2_2 share groupBox2, so each pair allows
-        /// one choice. None of them starts checked.
+        /// rd_PreOperation and rd_Operation share GroupBox1, and rd_PDO and rd_SDO share groupBox2,
+        /// so each pair allows one choice. None of them starts checked.
         /// </summary>
-        private RadioButton rd1;
+        private RadioButton rd_PreOperation;
         private GroupBox GroupBox1;
-        private RadioButton rd2;
+        private RadioButton rd_Operation;
         private GroupBox groupBox2;
-        private RadioButton rd2_2;
-        private RadioButton rd2_1;
+        private RadioButton rd_SDO;
+        private RadioButton rd_PDO;
         private GroupBox groupBox3;
         /// <summary>
         /// Items run "1" to "32" in order, so the selected index plus one is the node ID.
@@ -181,7 +181,7 @@ namespace VxCAN_V3._0_Demo
             byte[] data = new byte[8];
 
             //Check machine state
-            if (rd1.Checked == true)
+            if (rd_PreOperation.Checked == true)
             {
                 // SDO requests go to 0x600 plus the node, so node 3 gives 0x603. The PDO/SDO
                 // choice is not used in this state.
@@ -200,7 +200,7 @@ namespace VxCAN_V3._0_Demo
             }
             // Under CANopen a node handles PDOs only in operational state, so the NMT frame goes
             // out before the PDO or SDO frame.
-            if (rd2.Checked == true)
+            if (rd_Operation.Checked == true)
             {
                 // NMT frames use ID 0, with the command in byte 0 and the target node in byte 1.
                 id = 0x00;
@@ -211,9 +211,9 @@ namespace VxCAN_V3._0_Demo
 
             //Check PDO OR SDO message
 
-            if (rd2.Checked == true)
+            if (rd_Operation.Checked == true)
             {
-                if (rd2_1.Checked == true)
+                if (rd_PDO.Checked == true)
                 {
                     // PDO frames go to 0x200 plus the node, so node 5 gives 0x205.
                     id = 0x200 + NodeID;
@@ -222,7 +222,7 @@ namespace VxCAN_V3._0_Demo
                     data[4] = 0x00; data[5] = 0x00; data[6] = 0x00; data[7] = 0x00;
                        VxCAN_DotNET.VxCAN_DotNET.VxCAN_Send(PortID, id, mode, rtr, len, data);
                 }
-                if (rd2_2.Checked == true)
+                if (rd_SDO.Checked == true)
                 {
                     // Same SDO request ID as in the pre-operation branch.
                     id = 0x600 + NodeID;
@@ -363,12 +363,12 @@ namespace VxCAN_V3._0_Demo
             this.Btn_CloseCAN = new System.Windows.Forms.Button();
             this.Btn_ResetCAN = new System.Windows.Forms.Button();
             this.Btn_CANStatus = new System.Windows.Forms.Button();
-            this.rd1 = new System.Windows.Forms.RadioButton();
+            this.rd_PreOperation = new System.Windows.Forms.RadioButton();
             this.GroupBox1 = new System.Windows.Forms.GroupBox();
-            this.rd2 = new System.Windows.Forms.RadioButton();
+            this.rd_Operation = new System.Windows.Forms.RadioButton();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.rd2_2 = new System.Windows.Forms.RadioButton();
-            this.rd2_1 = new System.Windows.Forms.RadioButton();
+            this.rd_SDO = new System.Windows.Forms.RadioButton();
+            this.rd_PDO = new System.Windows.Forms.RadioButton();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.comboBox1 = new System.Windows.Forms.ComboBox();
             this.dataGridView2 = new System.Windows.Forms.DataGridView();
@@ -486,21 +486,21 @@ namespace VxCAN_V3._0_Demo
             this.Btn_CANStatus.UseVisualStyleBackColor = true;
             this.Btn_CANStatus.Click += new System.EventHandler(this.Btn_CANStatus_Click);
             // 
-            // rd1
+            // rd_PreOperation
             // 
-            this.rd1.AutoSize = true;
-            this.rd1.Location = new System.Drawing.Point(6, 17);
-            this.rd1.Name = "rd1";
-            this.rd1.Size = new System.Drawing.Size(109, 16);
-            this.rd1.TabIndex = 15;
-            this.rd1.TabStop = true;
-            this.rd1.Text = "PreOperation State";
-            this.rd1.UseVisualStyleBackColor = true;
+            this.rd_PreOperation.AutoSize = true;
+            this.rd_PreOperation.Location = new System.Drawing.Point(6, 17);
+            this.rd_PreOperation.Name = "rd_PreOperation";
+            this.rd_PreOperation.Size = new System.Drawing.Size(109, 16);
+            this.rd_PreOperation.TabIndex = 15;
+            this.rd_PreOperation.TabStop = true;
+            this.rd_PreOperation.Text = "PreOperation State";
+            this.rd_PreOperation.UseVisualStyleBackColor = true;
             // 
             // GroupBox1
             // 
-            this.GroupBox1.Controls.Add(this.rd2);
-            this.GroupBox1.Controls.Add(this.rd1);
+            this.GroupBox1.Controls.Add(this.rd_Operation);
+            this.GroupBox1.Controls.Add(this.rd_PreOperation);
             this.GroupBox1.Location = new System.Drawing.Point(110, 283);
             this.GroupBox1.Name = "GroupBox1";
             this.GroupBox1.Size = new System.Drawing.Size(225, 39);
@@ -508,21 +508,21 @@ namespace VxCAN_V3._0_Demo
             this.GroupBox1.TabStop = false;
             this.GroupBox1.Text = "5_MachineState";
             // 
-            // rd2
+            // rd_Operation
             // 
-            this.rd2.AutoSize = true;
-            this.rd2.Location = new System.Drawing.Point(125, 17);
-            this.rd2.Name = "rd2";
-            this.rd2.Size = new System.Drawing.Size(94, 16);
-            this.rd2.TabIndex = 17;
-            this.rd2.TabStop = true;
-            this.rd2.Text = "Operation State";
-            this.rd2.UseVisualStyleBackColor = true;
+            this.rd_Operation.AutoSize = true;
+            this.rd_Operation.Location = new System.Drawing.Point(125, 17);
+            this.rd_Operation.Name = "rd_Operation";
+            this.rd_Operation.Size = new System.Drawing.Size(94, 16);
+            this.rd_Operation.TabIndex = 17;
+            this.rd_Operation.TabStop = true;
+            this.rd_Operation.Text = "Operation State";
+            this.rd_Operation.UseVisualStyleBackColor = true;
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.rd2_2);
-            this.groupBox2.Controls.Add(this.rd2_1);
+            this.groupBox2.Controls.Add(this.rd_SDO);
+            this.groupBox2.Controls.Add(this.rd_PDO);
             this.groupBox2.Location = new System.Drawing.Point(341, 283);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(114, 39);
@@ -530,27 +530,27 @@ namespace VxCAN_V3._0_Demo
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "6_PDO/SDO";
             // 
-            // rd2_2
+            // rd_SDO
             // 
-            this.rd2_2.AutoSize = true;
-            this.rd2_2.Location = new System.Drawing.Point(57, 17);
-            this.rd2_2.Name = "rd2_2";
-            this.rd2_2.Size = new System.Drawing.Size(45, 16);
-            this.rd2_2.TabIndex = 1;
-            this.rd2_2.TabStop = true;
-            this.rd2_2.Text = "SDO";
-            this.rd2_2.UseVisualStyleBackColor = true;
+            this.rd_SDO.AutoSize = true;
+            this.rd_SDO.Location = new System.Drawing.Point(57, 17);
+            this.rd_SDO.Name = "rd_SDO";
+            this.rd_SDO.Size = new System.Drawing.Size(45, 16);
+            this.rd_SDO.TabIndex = 1;
+            this.rd_SDO.TabStop = true;
+            this.rd_SDO.Text = "SDO";
+            this.rd_SDO.UseVisualStyleBackColor = true;
             // 
-            // rd2_1
+            // rd_PDO
             // 
-            this.rd2_1.AutoSize = true;
-            this.rd2_1.Location = new System.Drawing.Point(6, 17);
-            this.rd2_1.Name = "rd2_1";
-            this.rd2_1.Size = new System.Drawing.Size(45, 16);
-            this.rd2_1.TabIndex = 0;
-            this.rd2_1.TabStop = true;
-            this.rd2_1.Text = "PDO";
-            this.rd2_1.UseVisualStyleBackColor = true;
+            this.rd_PDO.AutoSize = true;
+            this.rd_PDO.Location = new System.Drawing.Point(6, 17);
+            this.rd_PDO.Name = "rd_PDO";
+            this.rd_PDO.Size = new System.Drawing.Size(45, 16);
+            this.rd_PDO.TabIndex = 0;
+            this.rd_PDO.TabStop = true;
+            this.rd_PDO.Text = "PDO";
+            this.rd_PDO.UseVisualStyleBackColor = true;
             // 
             // groupBox3
             // 

@@ -77,7 +77,7 @@ namespace VxCAN_V3._0_Demo.Tests
         private static void SendPreOperation(Form1 form)
         {
             Find<ComboBox>(form, "comboBox1").SelectedIndex = 2;
-            Find<RadioButton>(form, "rd1").Checked = true;
+            Find<RadioButton>(form, "rd_PreOperation").Checked = true;
             Click(form, "Btn_SendCANMsg");
         }
 
@@ -171,19 +171,19 @@ namespace VxCAN_V3._0_Demo.Tests
                 Click(form, "Btn_SendCANMsg");
                 Assert.Equal(new[] { "603 8: 2F 00 62 01 37 00 00 00", "603 8: 2F 00 62 02 00 00 00 00" }, Port1Frames());
 
-                Find<RadioButton>(form, "rd2").Checked = true;
+                Find<RadioButton>(form, "rd_Operation").Checked = true;
                 Click(form, "Btn_SendCANMsg");
                 Assert.Equal(new[] { "000 2: 01 03 00 00 00 00 00 00" }, Port1Frames());
 
-                Find<RadioButton>(form, "rd2_1").Checked = true;
+                Find<RadioButton>(form, "rd_PDO").Checked = true;
                 Click(form, "Btn_SendCANMsg");
                 Assert.Equal(new[] { "000 2: 01 03 00 00 00 00 00 00", "203 8: FF FF 00 00 00 00 00 00" }, Port1Frames());
 
-                Find<RadioButton>(form, "rd2_2").Checked = true;
+                Find<RadioButton>(form, "rd_SDO").Checked = true;
                 Click(form, "Btn_SendCANMsg");
                 Assert.Equal(new[] { "000 2: 01 03 00 00 00 00 00 00", "603 8: 2F 00 62 01 55 00 00 00", "603 8: 2F 00 62 02 55 00 00 00" }, Port1Frames());
 
-                Find<RadioButton>(form, "rd2").Checked = false;
+                Find<RadioButton>(form, "rd_Operation").Checked = false;
                 Click(form, "Btn_SendCANMsg");
                 Assert.Empty(Port1Frames());
             }
