@@ -63,7 +63,7 @@ namespace VxCAN_V3._0_Demo
         private void Btn_SearchModule_Click(object sender, EventArgs e)
         {
             uint sta;
-            byte intProcessVal = 0;
+            byte ProcessVal = 0;
             pBar_SearchModule.Value = 0;
             // The progress loop runs only when the search starts with status 0.
             sta = VxCAN_DotNET.VxCAN_DotNET.VxCAN_SearchCANModule();
@@ -73,9 +73,9 @@ namespace VxCAN_V3._0_Demo
                 // fails. A value above Maximum makes the Value setter throw.
                 while (pBar_SearchModule.Value < pBar_SearchModule.Maximum)
                 {
-                    sta = VxCAN_DotNET.VxCAN_DotNET.VxCAN_IsSearchCANModuleOK(ref intProcessVal);
+                    sta = VxCAN_DotNET.VxCAN_DotNET.VxCAN_IsSearchCANModuleOK(ref ProcessVal);
                     if (sta != 0) break;
-                    pBar_SearchModule.Value = intProcessVal;
+                    pBar_SearchModule.Value = ProcessVal;
                 }
                 if (sta == 0) System.Windows.Forms.MessageBox.Show("Search Done!");
             }
